@@ -111,6 +111,7 @@ namespace PayloadManagerX
                 make2Digits(System.Reflection.Assembly.GetEntryAssembly().GetName().Version.Build);
             // Default Parameters let the properties work before ReadXML loads or replaces them.
             values = new Parameters();
+            values.configVersion = configVersion;
 
             // Uses a fixed en-US number format so that decimal separators do not depend on the
             // user's locale.
