@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,20 +13,19 @@ namespace PayloadManagerX.Tests
             Definitions profile = Definitions.Instance;
             File.Delete(profile.configFile);
 
-            MainDialog main = new MainDialog();
-            main.Show();
-            profile.ChuteColorID = 2;
+            MainDialog main = Ui.ShowMain();
+            profile.JumperAvatarColorID = 3;
             main.Close();
             Assert.True(File.Exists(profile.configFile));
 
-            profile.ChuteColorID = 0;
+            profile.JumperAvatarColorID = 0;
             profile.ReadXML();
-            Assert.Equal(2, profile.ChuteColorID);
+            Assert.Equal(3, profile.JumperAvatarColorID);
 
             File.WriteAllText(profile.configFile, File.ReadAllText(profile.configFile)
                 .Replace("<configVersion>" + Definitions.configVersion + "<", "<configVersion>1<"));
             profile.ReadXML();
-            Assert.Equal(0, profile.ChuteColorID);
+            Assert.Equal(0, profile.JumperAvatarColorID);
         }
     }
 }
