@@ -225,9 +225,9 @@ namespace PayloadManagerX
                 this.probeLoc = GeoCalc.FindPointAtDistanceFrom(this.probeLoc, bearing, -this.drogueModel.length / Definitions.NmInFeet);
             } else
             {
-                // Without a fuel system, the result is taken from currentLoc again, replacing the
-                // sideways and height offsets computed above.
-                this.probeLoc = GeoCalc.FindPointAtDistanceFrom(this.currentLoc, this.currentLoc.Heading, this.refPosFB / Definitions.NmInFeet);
+                // Without a fuel system, the probe goes forward by refPosFB from the sideways and
+                // height offsets computed above.
+                this.probeLoc = GeoCalc.FindPointAtDistanceFrom(this.probeLoc, this.currentLoc.Heading, this.refPosFB / Definitions.NmInFeet);
             }
 
             return this.probeLoc;

@@ -106,9 +106,8 @@ namespace PayloadManagerX
                 {
                     string line2 = instr.Trim();
                     int i = line2.IndexOf("/");
-                    // Cuts at the first slash and one character before it, dropping the character
-                    // just ahead of the comment marker.
-                    if (i > 0) line2 = line2.Substring(0, i - 1).Trim();
+                    // Cuts at the first slash, where the comment starts.
+                    if (i > 0) line2 = line2.Substring(0, i).Trim();
                     string[] stat = line2.Split('=');
                     if (stat.Length > 1)
                     {

@@ -359,9 +359,8 @@ namespace PayloadManagerX
         /// </summary>
         public PayloadModel GetNewPayloadModel(String title)
         {
-            // This reads the backing lists directly rather than the properties, so default models
-            // are only found here once a property getter has seeded them.
-            foreach(PayloadModel pm in values.payloadModels)
+            // Searches through the properties, so the default models are found on a fresh profile.
+            foreach(PayloadModel pm in PayloadModels)
             {
                 if(pm.title.Equals(title))
                 {
@@ -373,7 +372,7 @@ namespace PayloadManagerX
                     return np;
                 }
             }
-            foreach(PayloadModel ps in values.passengerModels)
+            foreach(PayloadModel ps in PassengerModels)
             {
                 if (ps.title.Equals(title))
                 {
@@ -386,7 +385,7 @@ namespace PayloadManagerX
                     return ns;
                 }
             }
-            foreach (PayloadModel ps in values.pilotModels)
+            foreach (PayloadModel ps in PilotModels)
             {
                 if (ps.title.Equals(title))
                 {
@@ -397,7 +396,7 @@ namespace PayloadManagerX
                     return ns;
                 }
             }
-            foreach (PayloadModel pm in values.jumperModels)
+            foreach (PayloadModel pm in JumperModels)
             {
                 if (pm.title.Equals(title))
                 {
@@ -495,9 +494,9 @@ namespace PayloadManagerX
             using (StreamWriter outputFile = new StreamWriter(logFileName, true))
             {
                 DateTime dtt = System.DateTime.Now;
-                // The milliseconds are not padded: 5 ms is written as ".5" after the
+                // The milliseconds are padded to three digits: 5 ms is written as ".005" after the
                 // default-formatted time.
-                outputFile.WriteLine(dtt + "." + dtt.Millisecond + " : " + s);
+                outputFile.WriteLine(dtt + "." + dtt.Millisecond.ToString("D3") + " : " + s);
             }
         }
 

@@ -33,7 +33,8 @@ namespace PayloadManagerX
 
         /// <summary>
         /// Bubble sort that swaps cell values in place, not row objects. Swapping when the first
-        /// value is less than the next leaves the column descending. Every value in the column must
+        /// value is less than the next leaves the column descending, and when it is greater,
+        /// ascending, as direction asks. Every value in the column must
         /// be a non-null IComparable of a mutually comparable type, or the cast or CompareTo
         /// throws.
         /// </summary>
@@ -46,7 +47,8 @@ namespace PayloadManagerX
                 swapped = false;
                 for (int i = 0; i < Rows.Count - 1; i++)
                 {
-                    if (((System.IComparable)Rows[i].Cells[column.Index].Value).CompareTo((System.IComparable)Rows[i + 1].Cells[column.Index].Value) < 0)
+                    int order = ((System.IComparable)Rows[i].Cells[column.Index].Value).CompareTo((System.IComparable)Rows[i + 1].Cells[column.Index].Value);
+                    if (direction == ListSortDirection.Ascending ? order > 0 : order < 0)
                     {
                         swapped = true;
                         for (int j = 0; j < Rows[i].Cells.Count; j++)

@@ -54,8 +54,8 @@ namespace PayloadManagerX
 		{
 			string instr = line.Trim();
 			int i = instr.IndexOf("/");
-			// Same cut as in the datum parse: drops the character just before the first slash.
-			if (i > 0) instr = instr.Substring(0, i - 1).Trim();
+			// Same cut as in the datum parse: the comment starts at the first slash.
+			if (i > 0) instr = instr.Substring(0, i).Trim();
 			string[] stat = instr.Split('=');
 			if (stat.Length > 1)
 			{
@@ -76,7 +76,7 @@ namespace PayloadManagerX
 		{
 			string instr = line.Trim();
 			int i = instr.IndexOf("/");
-			if (i > 0) instr = instr.Substring(0, i - 1).Trim();
+			if (i > 0) instr = instr.Substring(0, i).Trim();
 			string[] stat = instr.Split('=');
 			if (stat.Length > 1) this.name = stat[1] != null ? stat[1].Trim() : "";
 		}
