@@ -48,90 +48,90 @@ namespace PayloadManagerX
 
             body = new List<string>();
             int line = 0;
-            StreamReader sr = new StreamReader(fileName, Encoding.Default, true);
-            string instr = sr.ReadLine(); // first line.
-            line++;
-
-            while (instr != null)
+            using (StreamReader sr = new StreamReader(fileName, Encoding.Default, true))
             {
-                // Comment lines are kept verbatim even if they mention station keys, so
-                // commented-out stations are neither parsed nor dropped.
-                if ( instr.Trim().StartsWith("//") || instr.Trim().StartsWith(";"))
+                string instr = sr.ReadLine(); // first line.
+                line++;
+
+                while (instr != null)
                 {
-                    body.Add(instr);
-                    instr = sr.ReadLine(); //Comment Lines
-                    line++;
-                    continue;
-                }
-                bool writeFlag = true;
-                #region line handling
-                // Station lines are left out of body and regenerated on write; only the first
-                // one's position is remembered.
-                if (instr.ToLower().Contains("max_number_of_stations"))
-                {
-                    if (stationIndex == -1) stationIndex = line - 1;
-                    writeFlag = false;
-                }
-                if (instr.ToLower().Contains("station_load."))
-                {
-                    if (stationIndex == -1) stationIndex = line - 1;
-                    int idNum = getIdNum(instr);
-                    PayloadStation pls = GetPlStation(idNum);
-                    // Quotes are stripped before parsing so quoted values still split into
-                    // numbers.
-                    pls.AddData(instr.Replace("\"",""));
-                    // An idNum of -1 marks the fresh object returned when no station with this
-                    // number exists yet.
-                    if (pls.idNum == -1)
+                    // Comment lines are kept verbatim even if they mention station keys, so
+                    // commented-out stations are neither parsed nor dropped.
+                    if ( instr.Trim().StartsWith("//") || instr.Trim().StartsWith(";"))
                     {
-                        pls.idNum = idNum;
-                        this.payloadStations.Add(pls);
+                        body.Add(instr);
+                        instr = sr.ReadLine(); //Comment Lines
+                        line++;
+                        continue;
                     }
-                    writeFlag = false;
-                }
-                if (instr.ToLower().Contains("station_name."))
-                {
-                    if (stationIndex == -1) stationIndex = line - 1;
-                    int idNum = getIdNum(instr);
-                    PayloadStation pls = GetPlStation(idNum);
-                    pls.AddName(instr);
-                    if (pls.idNum == -1)
+                    bool writeFlag = true;
+                    #region line handling
+                    // Station lines are left out of body and regenerated on write; only the first
+                    // one's position is remembered.
+                    if (instr.ToLower().Contains("max_number_of_stations"))
                     {
-                        pls.idNum = idNum;
-                        this.payloadStations.Add(pls);
+                        if (stationIndex == -1) stationIndex = line - 1;
+                        writeFlag = false;
                     }
-                    writeFlag = false;
-                }
-                if (instr.ToLower().Contains("reference_datum_position"))
-                {
-                    string line2 = instr.Trim();
-                    int i = line2.IndexOf("/");
-                    // Cuts at the first slash, where the comment starts.
-                    if (i > 0) line2 = line2.Substring(0, i).Trim();
-                    string[] stat = line2.Split('=');
-                    if (stat.Length > 1)
+                    if (instr.ToLower().Contains("station_load."))
                     {
-                        string dataPart = stat[1] != null ? stat[1].Trim() : "";
-                        string[] data = dataPart.Split(',');
-                        if (data.Length > 2)
+                        if (stationIndex == -1) stationIndex = line - 1;
+                        int idNum = getIdNum(instr);
+                        PayloadStation pls = GetPlStation(idNum);
+                        // Quotes are stripped before parsing so quoted values still split into
+                        // numbers.
+                        pls.AddData(instr.Replace("\"",""));
+                        // An idNum of -1 marks the fresh object returned when no station with this
+                        // number exists yet.
+                        if (pls.idNum == -1)
                         {
-                            // Parse failures throw; a malformed datum line aborts the read and
-                            // leaves the reader open.
-                            this.rdp.X = data[0] != null ? Convert.ToDouble(decimal.Parse(data[0], Definitions.Instance.numberFormat)) : 0.00;
-                            this.rdp.Y = data[1] != null ? Convert.ToDouble(decimal.Parse(data[1], Definitions.Instance.numberFormat)) : 0.00;
-                            this.rdp.Z = data[2] != null ? Convert.ToDouble(decimal.Parse(data[2], Definitions.Instance.numberFormat)) : 0.00;
+                            pls.idNum = idNum;
+                            this.payloadStations.Add(pls);
+                        }
+                        writeFlag = false;
+                    }
+                    if (instr.ToLower().Contains("station_name."))
+                    {
+                        if (stationIndex == -1) stationIndex = line - 1;
+                        int idNum = getIdNum(instr);
+                        PayloadStation pls = GetPlStation(idNum);
+                        pls.AddName(instr);
+                        if (pls.idNum == -1)
+                        {
+                            pls.idNum = idNum;
+                            this.payloadStations.Add(pls);
+                        }
+                        writeFlag = false;
+                    }
+                    if (instr.ToLower().Contains("reference_datum_position"))
+                    {
+                        string line2 = instr.Trim();
+                        int i = line2.IndexOf("/");
+                        // Cuts at the first slash, where the comment starts.
+                        if (i > 0) line2 = line2.Substring(0, i).Trim();
+                        string[] stat = line2.Split('=');
+                        if (stat.Length > 1)
+                        {
+                            string dataPart = stat[1] != null ? stat[1].Trim() : "";
+                            string[] data = dataPart.Split(',');
+                            if (data.Length > 2)
+                            {
+                                // Parse failures throw; a malformed datum line aborts the read.
+                                this.rdp.X = data[0] != null ? Convert.ToDouble(decimal.Parse(data[0], Definitions.Instance.numberFormat)) : 0.00;
+                                this.rdp.Y = data[1] != null ? Convert.ToDouble(decimal.Parse(data[1], Definitions.Instance.numberFormat)) : 0.00;
+                                this.rdp.Z = data[2] != null ? Convert.ToDouble(decimal.Parse(data[2], Definitions.Instance.numberFormat)) : 0.00;
+                            }
                         }
                     }
-                }
-                #endregion
+                    #endregion
 
-                #region Body_Return instr
-                if(writeFlag && instr != null) body.Add(instr);
-                instr = sr.ReadLine();
-                line++;
-                #endregion
+                    #region Body_Return instr
+                    if(writeFlag && instr != null) body.Add(instr);
+                    instr = sr.ReadLine();
+                    line++;
+                    #endregion
+                }
             }
-            sr.Close();
         }
 
         /// <summary>

@@ -81,11 +81,13 @@ namespace PayloadManagerX
         }
 
         /// <summary>
-        /// Same GUID lookup as bLoad_Click, applied to the current cell's row.
+        /// Same GUID lookup as bLoad_Click, applied to the double-clicked row. A header
+        /// double-click (row -1) does nothing.
         /// </summary>
         private void dgvSavedTankers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewRow selRow = dgvSavedTankers.Rows[((DataGridView)sender).CurrentCell.RowIndex];
+            if (e.RowIndex < 0) return;
+            DataGridViewRow selRow = dgvSavedTankers.Rows[e.RowIndex];
             String selGUID = selRow.Cells[0].Value.ToString();
             foreach (AiTankerTemplate template in profile.tankerDatabase.tankerTemplates)
             {

@@ -127,7 +127,8 @@ namespace PayloadManagerX
 
         private void bSave_Click(object sender, EventArgs e)
         {
-            profile.tankerDatabase.tankerTemplates.Add(newTempl);
+            // Added once; a further Save keeps the stored entry, which already holds later renames.
+            if (!profile.tankerDatabase.tankerTemplates.Contains(newTempl)) profile.tankerDatabase.tankerTemplates.Add(newTempl);
             // Rebuilding drops the separate unsaved row. newTempl now appears as a stored row, so
             // later renames find it by GUID.
             PopulateDGV();
@@ -161,9 +162,10 @@ namespace PayloadManagerX
 
         private void dgvSavedTankers_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Ignored in save mode, where the grid is used for editing names.
-            if (!saveMode) { 
-            DataGridViewRow selRow = dgvSavedTankers.Rows[((DataGridView)sender).CurrentCell.RowIndex];
+            // Ignored in save mode, where the grid is used for editing names, and on a header
+            // (row -1).
+            if (!saveMode && e.RowIndex >= 0) { 
+            DataGridViewRow selRow = dgvSavedTankers.Rows[e.RowIndex];
             String selGUID = selRow.Cells[0].Value.ToString();
                 foreach (AiTankerTemplate template in profile.tankerDatabase.tankerTemplates)
                 {

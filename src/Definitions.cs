@@ -434,8 +434,8 @@ namespace PayloadManagerX
             if (File.Exists(configFile))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Parameters));
-                StreamReader reader = new StreamReader(configFile);
-                values = (Parameters)serializer.Deserialize(reader);
+                using (StreamReader reader = new StreamReader(configFile))
+                    values = (Parameters)serializer.Deserialize(reader);
 
                 // A stored profile whose configVersion is missing or differs is thrown away, not
                 // migrated. All saved settings and model lists fall back to defaults, and the new
@@ -445,8 +445,6 @@ namespace PayloadManagerX
                     values = new Parameters();
                     values.configVersion = configVersion;
                 }
-
-                reader.Close();
             }
 
             // The database is replaced only when its file exists. Otherwise the instance already
@@ -454,9 +452,8 @@ namespace PayloadManagerX
             if (File.Exists(acConfigFile))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(AircraftConfigDatabase));
-                StreamReader reader = new StreamReader(acConfigFile);
-                acConfigDB = (AircraftConfigDatabase)serializer.Deserialize(reader);
-                reader.Close();
+                using (StreamReader reader = new StreamReader(acConfigFile))
+                    acConfigDB = (AircraftConfigDatabase)serializer.Deserialize(reader);
             }
 
             // This guarantees a non-null database with a list, which the Get and Add methods rely
@@ -472,9 +469,8 @@ namespace PayloadManagerX
             if (File.Exists(tankerDatabaseFile))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(AiTankerDatabase));
-                StreamReader reader = new StreamReader(tankerDatabaseFile);
-                tankerDatabase = (AiTankerDatabase)serializer.Deserialize(reader);
-                reader.Close();
+                using (StreamReader reader = new StreamReader(tankerDatabaseFile))
+                    tankerDatabase = (AiTankerDatabase)serializer.Deserialize(reader);
             }
 
             // An empty database needs both lists created, since both are serialized.
@@ -562,8 +558,8 @@ namespace PayloadManagerX
                 if (td.guid.Equals(guid))
                 {
                     // DrogueModels is used by position: 0 is None, 1 is FlyingBoom, 2 is
-                    // ProbeAndDrogue. A null probeTitle gives None, FlyingBoom's title gives 1,
-                    // and any other non-null title gives 2.
+                    // ProbeAndDrogue. A null probeTitle or None's title gives None, FlyingBoom's
+                    // title gives 1, and any other title gives 2.
                     DrogueModel dm = DrogueModels[0];
                     if (td.probeTitle != null)
                     {
@@ -571,7 +567,7 @@ namespace PayloadManagerX
                         {
                             dm = DrogueModels[1];
                         }
-                        else
+                        else if (!td.probeTitle.Equals(Definitions.DrogueModels[0].title))
                         {
                             dm = DrogueModels[2];
                         }
@@ -769,9 +765,9 @@ namespace PayloadManagerX
         internal void MergeModelLists(String fileName)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Import.ModelDefinitionList));
-            StreamReader reader = new StreamReader(fileName);
-            Import.ModelDefinitionList modelDefList = (Import.ModelDefinitionList)serializer.Deserialize(reader);
-            reader.Close();
+            Import.ModelDefinitionList modelDefList;
+            using (StreamReader reader = new StreamReader(fileName))
+                modelDefList = (Import.ModelDefinitionList)serializer.Deserialize(reader);
 
             // Cargo
 

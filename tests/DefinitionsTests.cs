@@ -135,6 +135,10 @@ namespace PayloadManagerX.Tests
             Assert.Equal(300u, loaded.startLocation.Airspeed);
             Assert.Equal(300.0, loaded.routeSpeed);
 
+            tanker.attachedObjects = new List<PayloadModel> { new PayloadModel("None", 0) { isFuelSystem = true } };
+            profile.AddTankerToDatabase(tanker);
+            Assert.Equal(Definitions.DrogueModels[0], profile.GetTankerFromDatabase(tanker.guid.ToString()).drogueModel);
+
             profile.RemoveTankerFromDatabase(tanker);
             Assert.Null(profile.GetTankerFromDatabase(tanker.guid.ToString()));
         }

@@ -61,8 +61,11 @@ namespace PayloadManagerX.Tests
                 grid.BeginEdit(false);
                 grid.EditingControl.Text = "North track";
                 grid.EndEdit();
-                Ui.OnNextDialog(message => message.Close());
-                Ui.Click(dlg, "bSave");
+                for (int click = 0; click < 2; click++)
+                {
+                    Ui.OnNextDialog(message => message.Close());
+                    Ui.Click(dlg, "bSave");
+                }
                 Ui.Click(dlg, "bCancel");
             });
             Ui.Click(main, "bSaveTemplate");
@@ -79,9 +82,12 @@ namespace PayloadManagerX.Tests
             Ui.Find<RadioButton>(main, "rbLeft").PerformClick();
             Ui.Find<ComboBox>(main, "cbFuelSystem").SelectedIndex = 0;
             foreach (string name in PanelNumbers.Keys) Ui.Find<NumericUpDown>(main, name).Value = 0;
+            bool openAfterHeader = false;
             Ui.OnNextDialog(dlg =>
             {
                 DataGridView grid = Ui.Find<DataGridView>(dlg, "dgvSavedTankers");
+                Ui.DoubleClickHeader(dlg);
+                openAfterHeader = dlg.Visible;
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().Single(r => "North track".Equals(r.Cells[1].Value)).Selected = true;
                 Ui.Click(dlg, "bLoad");
@@ -89,6 +95,7 @@ namespace PayloadManagerX.Tests
             });
             Ui.Click(main, "bLoadTemplate");
 
+            Assert.True(openAfterHeader);
             Assert.Equal("Template Tanker", Ui.Find<ComboBox>(main, "cbTankerTitle").Text);
             Assert.True(Ui.Find<RadioButton>(main, "rbAbsolute").Checked);
             Assert.True(Ui.Find<RadioButton>(main, "rbRight").Checked);
@@ -114,16 +121,20 @@ namespace PayloadManagerX.Tests
             Ui.Find<NumericUpDown>(main, "nudSpeed").Value = 250;
 
             int listed = -1;
+            bool openAfterHeader = false;
             Ui.OnNextDialog(dlg =>
             {
                 DataGridView grid = Ui.Find<DataGridView>(dlg, "dgvSavedTankers");
                 listed = grid.Rows.Count;
+                Ui.DoubleClickHeader(dlg);
+                openAfterHeader = dlg.Visible;
                 grid.Rows[0].Selected = true;
                 Ui.Click(dlg, "bLoad");
             });
             Ui.Click(main, "bRefuelParameters");
 
             Assert.Equal(1, listed);
+            Assert.True(openAfterHeader);
             Assert.Equal(1, Ui.Find<ComboBox>(main, "cbFuelSystem").SelectedIndex);
             Assert.Equal(new decimal[] { 50, -20, 5, 30, 400 },
                 new[] { "nudRefPosFB", "nudRefPosUD", "nudRefPosLR", "nudProbeDiameter", "nudFlowRate" }.Select(name => Ui.Find<NumericUpDown>(main, name).Value));

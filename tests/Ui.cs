@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PayloadManagerX.Tests
@@ -30,6 +31,16 @@ namespace PayloadManagerX.Tests
         public static void Click(Control parent, string name)
         {
             Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Hands the dialog's CellDoubleClick handler a column header (row -1), as Windows does
+        /// when one is double-clicked; Mono's grid raises no such event.
+        /// </summary>
+        public static void DoubleClickHeader(Form dialog)
+        {
+            dialog.GetType().GetMethod("dgvSavedTankers_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dialog, new object[] { Find<DataGridView>(dialog, "dgvSavedTankers"), new DataGridViewCellEventArgs(1, -1) });
         }
 
         /// <summary>
