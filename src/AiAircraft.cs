@@ -46,7 +46,7 @@ namespace PayloadManagerX
         public bool initialized = false;
 
         /// <summary>
-        /// Last rogistered location
+        /// Last registered location
         /// </summary>
         public GeoLocation currentLoc;
 

@@ -53,7 +53,7 @@ namespace PayloadManagerX
 		/// The misspelled element name is part of the stored format.
 		/// </summary>
 		[XmlElement("IngoreAttachmentWeight")]
-		public bool IngoreAttachmentWeight;
+		public bool IgnoreAttachmentWeight;
 
 		#endregion
 

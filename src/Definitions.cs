@@ -78,7 +78,7 @@ namespace PayloadManagerX
             new ProbeModel("HeliProbe", 31.50, 0.00)
         };
 
-        public static String[] JostickAxis = { "XAxis", "YAxis", "ZAxis", "RxAxis", "RyAxis", "RzAxis" };
+        public static String[] JoystickAxis = { "XAxis", "YAxis", "ZAxis", "RxAxis", "RyAxis", "RzAxis" };
 
         // variables
 
@@ -713,7 +713,7 @@ namespace PayloadManagerX
         /// </summary>
         internal void SaveModelLists(String fileName)
         {
-            // Dumps Payameter data to xml file for easier editing
+            // Dumps Parameter data to xml file for easier editing
             Import.ModelDefinitionList modelDefList = new Import.ModelDefinitionList();
 
             // Cargo

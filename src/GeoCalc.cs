@@ -46,7 +46,7 @@ namespace PayloadManagerX
         }
 
         /// <summary>
-        /// Caluclates the distance between two locations
+        /// Calculates the distance between two locations
         /// </summary>
         /// <returns>Distance</returns>
         public static double distanceFeet(GeoLocation loc1, GeoLocation loc2)
