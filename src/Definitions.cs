@@ -29,7 +29,7 @@ namespace PayloadManagerX
          public static uint createId = 9999999;
 
         // definitions of fuel tank indexes
-        public static String[] fueltankdefs = {"center" + '1', "center" + '2', "center" + '3', "leftmain", "leftaux", "lefttip", "rightmain", "rightaux", "righttip", "external1", "external2"};
+        public static String[] fueltankdefs = {"center1", "center2", "center3", "leftmain", "leftaux", "lefttip", "rightmain", "rightaux", "righttip", "external1", "external2"};
 
         // Gravitation in feet per second
         public static double gInFtPerSec = 29.52756;

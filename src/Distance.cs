@@ -20,8 +20,7 @@ namespace PayloadManagerX
       // Example: 3038 ft with NmInFeet near 6076 gives "0.5 nm"; 999.6 ft gives "1000ft".
       return (this.distance >= 1000.0
           ? Math.Round(this.distance / Definitions.NmInFeet, 1).ToString() + " nm"
-          : System.Convert.ToInt32(this.distance).ToString() + "ft")
-        ?? "";
+          : System.Convert.ToInt32(this.distance).ToString() + "ft");
     }
 
     public int CompareTo(object obj)

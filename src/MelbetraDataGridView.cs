@@ -47,7 +47,7 @@ namespace PayloadManagerX
                 swapped = false;
                 for (int i = 0; i < Rows.Count - 1; i++)
                 {
-                    int order = ((System.IComparable)Rows[i].Cells[column.Index].Value).CompareTo((System.IComparable)Rows[i + 1].Cells[column.Index].Value);
+                    int order = ((System.IComparable)Rows[i].Cells[column.Index].Value).CompareTo(Rows[i + 1].Cells[column.Index].Value);
                     if (direction == ListSortDirection.Ascending ? order > 0 : order < 0)
                     {
                         swapped = true;

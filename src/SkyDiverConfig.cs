@@ -165,7 +165,7 @@ namespace PayloadManagerX
         private void rbFemale_Click(object sender, EventArgs e)
         {
             if (rbFemale.Checked)
-                profile.JumperAvatarTypeID = 1; ;            
+                profile.JumperAvatarTypeID = 1;
         }
 
         private void cbReplaceJumpers_Click(object sender, System.EventArgs e)

@@ -39,7 +39,7 @@ namespace PayloadManagerX
 		{
 			// Ticks are 100 ns, so dividing by 10000 gives milliseconds; a zero interval falls
 			// back to 33 to avoid dividing by zero below.
-			msecs = Convert.ToDouble((DateTime.Now.Ticks - lastUpdate.Ticks))/10000;
+			msecs = Convert.ToDouble(DateTime.Now.Ticks - lastUpdate.Ticks)/10000;
 			if (msecs == 0) msecs = 33;
 			lastUpdate = DateTime.Now;
 		}
